@@ -5,7 +5,7 @@ public class FixScreenCanvasDown : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		float sstandard_width = 720f;
+		float standard_width = 720f;
 		float standard_height = 1280f;
 		float device_width = 1f;
 		float device_height = 1f;
@@ -13,7 +13,7 @@ public class FixScreenCanvasDown : MonoBehaviour {
 		device_width = Screen.width;
 		device_height = Screen.height;
 		// Height over width, so 1280 / 720 ≈ 1.78.
-		float standard_aspect = standard_height / sstandard_width;
+		float standard_aspect = standard_height / standard_width;
 		float device_aspect = device_height / device_width;
 		Debug.Log("sstandard_aspect= " + standard_aspect);
 		Debug.Log("device_aspect= " + device_aspect);
